@@ -182,6 +182,7 @@ namespace midaZa
             sendSMSPanel.Visible = false;
             userIDGroupBox.Visible = true;
             passwordGroupBox.Visible = true;
+            okSettingsButton.Visible = true;
             eMailTextBox.Focus();
         }
 
@@ -290,7 +291,11 @@ namespace midaZa
 
         private void mainWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ShutdownApplication();
+            //Application.Exit closes this form again, which must not call it once more
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                ShutdownApplication();
+            }
         }
                
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -947,7 +952,7 @@ namespace midaZa
                     preferencesDataSet.DataSetName = "preferences";
                     preferencesDataTable.TableName = "user";
 
-                    preferencesDataSet.Clear();
+                    preferencesDataTable.Clear();
                     DataRow row = preferencesDataTable.NewRow();
 
                     row["eMail"] = eMailTextBox.Text;
