@@ -24,7 +24,6 @@ namespace midaZa.Tests
     {
         public static readonly string TestDirectory = Path.GetDirectoryName(new Uri(typeof(Agent).Assembly.CodeBase).LocalPath);
         public static readonly string Root = FindRoot();
-        static readonly List<mainWindow> windows = new List<mainWindow>();
         public readonly string InstallDirectory = Path.Combine(Path.GetTempPath(), "midaZa-" + Guid.NewGuid().ToString("N"));
         public readonly List<string> Dialogs = new List<string>();
         readonly HashSet<Form> answered = new HashSet<Form>();
@@ -82,9 +81,8 @@ namespace midaZa.Tests
         public mainWindow Show()
         {
             Window = new mainWindow();
-            windows.Add(Window);
             Window.Show();
-            Application.DoEvents();
+            WaitForUpdateCheck(Window);
             return Window;
         }
 
@@ -157,19 +155,14 @@ namespace midaZa.Tests
             return true;
         }
 
-        /// <summary>Waits for the update checks that earlier windows started at their load.</summary>
-        public static void WaitForUpdateChecks()
+        /// <summary>
+        /// Waits for the update check that a window starts at its load, so that no request of a
+        /// test overlaps it (Mono can then hold the check's request until its timeout).
+        /// </summary>
+        void WaitForUpdateCheck(mainWindow window)
         {
-            FieldInfo threadField = typeof(mainWindow).GetField("checkforUpdatesThread", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (mainWindow window in windows)
-            {
-                Thread thread = (Thread)threadField.GetValue(window);
-                while (thread != null && thread.IsAlive)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-            }
+            Thread thread = (Thread)typeof(mainWindow).GetField("checkforUpdatesThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+            Assert.True(Pump(() => !thread.IsAlive), "the update check did not end");
         }
 
         void AnswerDialogs(object sender, EventArgs e)
@@ -201,6 +194,10 @@ namespace midaZa.Tests
                 Window.Close();
             }
             StopServer();
+            // Mono's libgdiplus is not safe against finalizers freeing the closed windows'
+            // graphics while the next window paints, so they are freed here.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         static string FindRoot()

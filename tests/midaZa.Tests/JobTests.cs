@@ -27,11 +27,13 @@ namespace midaZa.Tests
                 Assert.Equal(new Point(150, 100), agent.Window.Location);
                 A1Panel introductionPanel = agent.Find<A1Panel>("introductionPanel");
                 Assert.True(introductionPanel.Visible);
-                Bitmap painted = new Bitmap(introductionPanel.Width, introductionPanel.Height);
-                introductionPanel.DrawToBitmap(painted, new Rectangle(Point.Empty, painted.Size));
-                Assert.True(painted.GetPixel(200, 5).GetBrightness() > painted.GetPixel(200, painted.Height - 5).GetBrightness());
-                Assert.Equal(Color.Gray.ToArgb(), painted.GetPixel(0, painted.Height / 2).ToArgb());
-                Assert.True(agent.Pump(() => agent.Status("statusLabelLeft") == "Checking for Updates... OK"));
+                using (Bitmap painted = new Bitmap(introductionPanel.Width, introductionPanel.Height))
+                {
+                    introductionPanel.DrawToBitmap(painted, new Rectangle(Point.Empty, painted.Size));
+                    Assert.True(painted.GetPixel(200, 5).GetBrightness() > painted.GetPixel(200, painted.Height - 5).GetBrightness());
+                    Assert.Equal(Color.Gray.ToArgb(), painted.GetPixel(0, painted.Height / 2).ToArgb());
+                }
+                Assert.Equal("Checking for Updates... OK", agent.Status("statusLabelLeft"));
             }
         }
 
@@ -128,18 +130,20 @@ namespace midaZa.Tests
             {
                 agent.Show();
                 agent.SignIn("anna@example.com", "anna2026");
+                Agent.RaiseClick(agent.Find<Label>("resizeLabel"));
                 agent.Menu("clearDetailsToolStripMenuItem");
 
                 Assert.False(File.Exists(agent.Preferences));
                 Assert.True(agent.Find<A1Panel>("introductionPanel").Visible);
                 Assert.Equal("bralaRio Agent v1.0.0.0", agent.Window.Text);
+                agent.Click("introductionOKButton");
+                Assert.True(agent.Find<Button>("okSettingsButton").Visible);
             }
         }
 
         [Fact]
         public void NewerVersionIsFetchedAgainAfterABrokenDownloadThenDeclinedOrInstalled()
         {
-            Agent.WaitForUpdateChecks();
             using (Agent agent = new Agent("1.1.0.0"))
             {
                 string setupFile = Path.Combine(agent.InstallDirectory, "midaZa_Setup_1.1.0.0.exe");
@@ -147,7 +151,7 @@ namespace midaZa.Tests
                 RegistryFunctions.AddRegistryKey("DownloadingStatus", "incomplete", false);
                 agent.Show();
 
-                Assert.True(agent.Pump(() => agent.Status("statusLabelLeft") == "Checking for Updates... Declined"));
+                Assert.Equal("Checking for Updates... Declined", agent.Status("statusLabelLeft"));
                 Assert.StartsWith("bralaRio Agent Update / Version 1.1.0.0 ", agent.Dialogs.Single());
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Agent.TestDirectory, "setup.exe")), File.ReadAllBytes(setupFile));
                 Assert.Equal("9999", RegistryFunctions.GetRegistryKey("DownloadingStatus", false));

@@ -126,15 +126,14 @@ namespace midaZa.Tests
         [Fact]
         public void AFailedDownloadStaysIncompleteAndNoServerFailsTheUpdateCheck()
         {
-            Agent.WaitForUpdateChecks();
             using (Agent agent = new Agent())
             {
-                agent.Show();
                 Assert.NotEqual("0", InternetMethods.DownloadLatestVersion("9.9.9.9"));
                 Assert.Equal("incomplete", RegistryFunctions.GetRegistryKey("DownloadingStatus", false));
 
                 agent.StopServer();
-                Assert.True(agent.Pump(() => agent.Status("statusLabelLeft") == "Checking for Updates...Failed (network connection)"));
+                agent.Show();
+                Assert.Equal("Checking for Updates...Failed (network connection)", agent.Status("statusLabelLeft"));
             }
         }
 
