@@ -68,12 +68,11 @@ namespace midaZa.Tests
         {
             using (Agent agent = new Agent())
             {
-                agent.Show();
-                agent.SignIn("anna@example.com", "anna2026");
-                agent.Window.Close();
+                File.WriteAllText(agent.Preferences, "<DocumentElement><user><eMail>anna@example.com</eMail>"
+                    + "<Password>b06d4ebdee66a33dfb173dc5fdfca215</Password><Launch>Unchecked</Launch></user></DocumentElement>");
                 agent.Show();
 
-                Assert.True(agent.Pump(() => agent.Window.Text == "bralaRio Agent v1.0.0.0 (Anna Smith)"));
+                Assert.Equal("bralaRio Agent v1.0.0.0 (Anna Smith)", agent.Window.Text);
                 Assert.Equal("20", agent.Find<Label>("balanceLabel").Text);
                 Assert.Equal(2, agent.Find<ListBox>("friendsListBox").Items.Count);
                 Assert.StartsWith("Cara ", (string)agent.Find<ListBox>("sendSMSFriendsListBox").Items[1]);
