@@ -162,7 +162,7 @@ namespace midaZa.Tests
         void WaitForUpdateCheck(mainWindow window)
         {
             Thread thread = (Thread)typeof(mainWindow).GetField("checkforUpdatesThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
-            Assert.True(Pump(() => !thread.IsAlive), "the update check did not end");
+            Assert.True(Pump(() => (thread.ThreadState & System.Threading.ThreadState.Stopped) != 0), "the update check did not end");
         }
 
         void AnswerDialogs(object sender, EventArgs e)
