@@ -803,6 +803,10 @@ namespace midaZa
                     FileHandling.WriteToLogFile("Error Sending SMS (Null Response)");
                 }
             }
+            if (responseStream != null)
+            {
+                responseStream.Close();
+            }
         }
 
         private Object LoadPage(string url)

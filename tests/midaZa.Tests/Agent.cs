@@ -156,8 +156,8 @@ namespace midaZa.Tests
         }
 
         /// <summary>
-        /// Waits for the update check that a window starts at its load, so that no request of a
-        /// test overlaps it (Mono can then hold the check's request until its timeout).
+        /// Waits for the update check that a window starts at its load, whose outcome (and the
+        /// details retrieved meanwhile) the tests read as soon as the window is shown.
         /// </summary>
         void WaitForUpdateCheck(mainWindow window)
         {

@@ -104,21 +104,25 @@ namespace midaZa.Tests
         }
 
         [Fact]
-        public void QuickSMSIsSentToANumber()
+        public void QuickSMSesAreSentToANumberOneAfterAnother()
         {
             using (Agent agent = new Agent())
             {
                 agent.Show();
                 agent.SignIn("anna@example.com", "anna2026");
-                agent.Menu("sendQuickSMSToolStripMenuItem");
-                agent.Find<TextBox>("sendSMSMessageTextBox").Text = "Running late";
-                Assert.Equal("SMS Message (80 chars left)", agent.Find<GroupBox>("sendSMSMessageGroupBox").Text);
-                agent.Find<TextBox>("sendSMSRecipientNumberTextBox").Text = "07700900555";
-                agent.Click("sendSMSOKButton");
+                // Five in a row: each answer must give its connection back, or a later request hangs.
+                for (int sent = 1; sent <= 5; sent++)
+                {
+                    agent.Menu("sendQuickSMSToolStripMenuItem");
+                    agent.Find<TextBox>("sendSMSMessageTextBox").Text = "Running late " + sent;
+                    Assert.Equal("SMS Message (78 chars left)", agent.Find<GroupBox>("sendSMSMessageGroupBox").Text);
+                    agent.Find<TextBox>("sendSMSRecipientNumberTextBox").Text = "07700900555";
+                    agent.Click("sendSMSOKButton");
 
-                Assert.Equal("SMS Sent", agent.Status());
-                Assert.Equal("19", agent.Find<Label>("balanceLabel").Text);
-                Assert.Contains(agent.ServerOutput, line => line.Contains("to 07700900555: Running late"));
+                    Assert.Equal("SMS Sent", agent.Status());
+                    Assert.Equal((20 - sent).ToString(), agent.Find<Label>("balanceLabel").Text);
+                    Assert.Contains(agent.ServerOutput, line => line.Contains("to 07700900555: Running late " + sent));
+                }
             }
         }
 
