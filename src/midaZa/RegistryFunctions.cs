@@ -35,9 +35,10 @@ namespace midaZa
         {
             try
             {
-                RegistryKey bralaRioRegistryKey = Registry.LocalMachine.OpenSubKey("Software\\midaZa", true);
-                bralaRioRegistryKey.DeleteValue(key);
-                bralaRioRegistryKey.Close();
+                using (RegistryKey bralaRioRegistryKey = Registry.LocalMachine.OpenSubKey("Software\\midaZa", true))
+                {
+                    bralaRioRegistryKey.DeleteValue(key);
+                }
             }
             catch
             {
@@ -116,9 +117,10 @@ namespace midaZa
                 // Removing an entry that does not exist throws, and that failure is only logged.
                 try
                 {
-                    RegistryKey startupFolder = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                    startupFolder.DeleteValue("bralaRio Agent");
-                    startupFolder.Close();
+                    using (RegistryKey startupFolder = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    {
+                        startupFolder.DeleteValue("bralaRio Agent");
+                    }
                 }
                 catch (Exception e)
                 {

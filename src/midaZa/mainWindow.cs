@@ -489,7 +489,7 @@ namespace midaZa
                                     {
                                         runNewVersion.Start();
                                         //exit this version of the bralaRio Agent
-                                        ShutdownApplication();
+                                        this.Invoke(new MethodInvoker(ShutdownApplication));
                                     }
                                     else
                                     {
@@ -697,7 +697,7 @@ namespace midaZa
                         {
                             advanceListBox.SelectedItem = "24 hours";
                         }
-                        if (getDetailsArray[3] == "3600")
+                        if (getDetailsArray[3] == "10080")
                         {
                             advanceListBox.SelectedItem = "1 week";
                         }
@@ -821,7 +821,7 @@ namespace midaZa
                     myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
-                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + getSetMyEMail + "&pass=" + getSetMyPassword);
+                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
                     Stream requestStressm = myWebRequest.GetRequestStream();
                     requestStressm.Write(paramBytes, 0, paramBytes.Length);
@@ -834,7 +834,7 @@ namespace midaZa
                     myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
-                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + getSetMyEMail + "&pass=" + getSetMyPassword);
+                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
                     Stream requestStressm = myWebRequest.GetRequestStream();
                     requestStressm.Write(paramBytes, 0, paramBytes.Length);
@@ -847,7 +847,7 @@ namespace midaZa
                     myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
-                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + getSetMyEMail + "&pass=" + getSetMyPassword);
+                    byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
                     Stream requestStressm = myWebRequest.GetRequestStream();
                     requestStressm.Write(paramBytes, 0, paramBytes.Length);
@@ -1318,7 +1318,7 @@ namespace midaZa
                         foreach (string friend in friendsListBox.SelectedItems)
                         {
                             int afterNameCharPos = friend.IndexOf("(((");
-                            friendNumber = friend.Substring(afterNameCharPos + 3, 4);
+                            friendNumber = friend.Substring(afterNameCharPos + 3);
                             newFriend = newFriend + friendNumber + ",";
                         }
                         newFriend = newFriend.Replace(")", "");
@@ -1331,7 +1331,7 @@ namespace midaZa
                                                         + "&time=" + timePicker.Text
                                                         + "&type=" + newNudgeType
                                                         + "&advance=" + newAdvance
-                                                        + "&message=" + messageTextBox.Text
+                                                        + "&message=" + Uri.EscapeDataString(messageTextBox.Text)
                                                         + "&repeats=" + repeats
                                                         + "&repeatCount=" + numberOfRepeats
                                                         + "&friends=" + friends;
@@ -1424,7 +1424,7 @@ namespace midaZa
                 }
 
                 string sendSMSString = "http://www.reminders.example/midaZaSendSMS.php?inputText="
-                                                    + sendSMSMessageTextBox.Text
+                                                    + Uri.EscapeDataString(sendSMSMessageTextBox.Text)
                                                     + "&recipient=" + sendSMSRecipientNumberTextBox.Text
                                                     + "&recipientList=" + completeNumbers
                                                     + "&senderName=" + userName;
@@ -1921,6 +1921,7 @@ namespace midaZa
             this.exitNIToolStripMenuItem.Name = "exitNIToolStripMenuItem";
             this.exitNIToolStripMenuItem.Size = new System.Drawing.Size(92, 22);
             this.exitNIToolStripMenuItem.Text = "E&xit";
+            this.exitNIToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // notifyIconDisplayTimer
             // 

@@ -54,11 +54,11 @@ namespace midaZa.Tests
                 Assert.Equal(agent.InstallDirectory + "\\midaZa.exe", run.GetValue("bralaRio Agent"));
 
                 agent.Find<CheckBox>("launchCheckBox").Checked = false;
-                agent.SignIn("dan@example.com", "dan2026");
+                agent.SignIn("dan+agent@example.com", "dan2026");
                 run = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                 Assert.Null(run.GetValue("bralaRio Agent"));
                 string preferences = File.ReadAllText(agent.Preferences);
-                Assert.Contains("dan@example.com", preferences);
+                Assert.Contains("dan+agent@example.com", preferences);
                 Assert.DoesNotContain("anna@example.com", preferences);
             }
         }
@@ -88,18 +88,19 @@ namespace midaZa.Tests
             {
                 agent.Show();
                 agent.SignIn("anna@example.com", "anna2026");
-                agent.Find<TextBox>("messageTextBox").Text = "Dentist at ten";
-                Assert.Equal("Reminder Message (76 chars left)", agent.Find<GroupBox>("nudgeGroupBox").Text);
+                agent.Find<TextBox>("messageTextBox").Text = "Dentist & x-ray #2 + 1";
+                Assert.Equal("Reminder Message (68 chars left)", agent.Find<GroupBox>("nudgeGroupBox").Text);
                 Agent.RaiseClick(agent.Find<Label>("resizeLabel"));
                 agent.Find<ListBox>("friendsListBox").SetSelected(0, true);
+                agent.Find<ListBox>("friendsListBox").SetSelected(1, true);
                 agent.Find<ListBox>("repeatListBox").SelectedItem = "Daily";
                 agent.Find<ListBox>("repeatTimesListBox").SelectedItem = "1";
                 agent.Find<DateTimePicker>("datePicker").Value = DateTime.Now.AddDays(1);
                 agent.Click("saveNudgeButton");
 
                 Assert.Equal("Your Nudge has been Saved", agent.Status());
-                Assert.Equal("16", agent.Find<Label>("balanceLabel").Text);
-                Assert.Contains(agent.ServerOutput, line => line.Contains("\"message\": \"Dentist at ten\"") && line.Contains("\"friends\": \"17\""));
+                Assert.Equal("14", agent.Find<Label>("balanceLabel").Text);
+                Assert.Contains(agent.ServerOutput, line => line.Contains("\"message\": \"Dentist & x-ray #2 + 1\"") && line.Contains("\"friends\": \"17,23456\""));
             }
         }
 
@@ -114,14 +115,14 @@ namespace midaZa.Tests
                 for (int sent = 1; sent <= 5; sent++)
                 {
                     agent.Menu("sendQuickSMSToolStripMenuItem");
-                    agent.Find<TextBox>("sendSMSMessageTextBox").Text = "Running late " + sent;
-                    Assert.Equal("SMS Message (78 chars left)", agent.Find<GroupBox>("sendSMSMessageGroupBox").Text);
+                    agent.Find<TextBox>("sendSMSMessageTextBox").Text = "Late & sorry #" + sent;
+                    Assert.Equal("SMS Message (77 chars left)", agent.Find<GroupBox>("sendSMSMessageGroupBox").Text);
                     agent.Find<TextBox>("sendSMSRecipientNumberTextBox").Text = "07700900555";
                     agent.Click("sendSMSOKButton");
 
                     Assert.Equal("SMS Sent", agent.Status());
                     Assert.Equal((20 - sent).ToString(), agent.Find<Label>("balanceLabel").Text);
-                    Assert.Contains(agent.ServerOutput, line => line.Contains("to 07700900555: Running late " + sent));
+                    Assert.Contains(agent.ServerOutput, line => line.Contains("to 07700900555: Late & sorry #" + sent));
                 }
             }
         }

@@ -40,7 +40,7 @@ namespace midaZa.Tests
             using (Agent agent = new Agent())
             {
                 agent.Show();
-                agent.SignIn("dan@example.com", "dan2026");
+                agent.SignIn("dan+agent@example.com", "dan2026");
                 agent.Find<TextBox>("messageTextBox").Text = "Gym";
                 Agent.RaiseClick(agent.Find<Label>("resizeLabel"));
                 Action<int, string, string> refused = (minutesFromNow, advance, message) =>
