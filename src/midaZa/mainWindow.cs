@@ -406,9 +406,7 @@ namespace midaZa
             //inform user we're checking
             if (this.IsHandleCreated)
             {
-                DelegateUpdateMainDisplay localDelegateUpdateMainDisplay = delegateUpdateMainDisplay;
-                Object[] args = { "Checking for Updates...", null };
-                this.Invoke(localDelegateUpdateMainDisplay, args);
+                this.Invoke(delegateUpdateMainDisplay, "Checking for Updates...", null);
             }
             //sleep
             Thread.Sleep(5000);
@@ -441,9 +439,7 @@ namespace midaZa
                             {
                                 if (this.IsHandleCreated)
                                 {
-                                    DelegateUpdateMainDisplay localDelegateUpdateMainDisplay2 = delegateUpdateMainDisplay;
-                                    Object[] args = { "New version (" + latestVersion + ") downloading", null };
-                                    this.Invoke(localDelegateUpdateMainDisplay2, args);
+                                    this.Invoke(delegateUpdateMainDisplay, "New version (" + latestVersion + ") downloading", null);
                                 }
                                 //download Installer
                                 downloadFileStatus = InternetMethods.DownloadLatestVersion(latestVersion);
@@ -460,9 +456,7 @@ namespace midaZa
                                     //download the file
                                     if (this.IsHandleCreated)
                                     {
-                                        DelegateUpdateMainDisplay localDelegateUpdateMainDisplay2 = delegateUpdateMainDisplay;
-                                        Object[] args = { "New version (" + latestVersion + ") downloading", null };
-                                        this.Invoke(localDelegateUpdateMainDisplay2, args);
+                                        this.Invoke(delegateUpdateMainDisplay, "New version (" + latestVersion + ") downloading", null);
                                     }
                                     //download Installer
                                     downloadFileStatus = InternetMethods.DownloadLatestVersion(latestVersion);
@@ -493,16 +487,12 @@ namespace midaZa
                                     }
                                     else
                                     {
-                                        DelegateUpdateMainDisplay localDelegateUpdateMainDisplay3 = delegateUpdateMainDisplay;
-                                        Object[] args = { "Failed to launch Setup", null };
-                                        this.Invoke(localDelegateUpdateMainDisplay3, args);
+                                        this.Invoke(delegateUpdateMainDisplay, "Failed to launch Setup", null);
                                         FileHandling.WriteToLogFile("Failed to launch Setup for Latest Version");
                                         if (this.IsHandleCreated)
                                         {
                                             //let user know the check failed
-                                            DelegateUpdateMainDisplay localDelegateUpdateMainDisplay4 = delegateUpdateMainDisplay;
-                                            Object[] args4 = { "Checking for Updates... Failed", null };
-                                            this.Invoke(localDelegateUpdateMainDisplay4, args4);
+                                            this.Invoke(delegateUpdateMainDisplay, "Checking for Updates... Failed", null);
                                         }
                                     }
                                 }
@@ -515,9 +505,7 @@ namespace midaZa
                                     if (this.IsHandleCreated)
                                     {
                                         //let user know the update was declined
-                                        DelegateUpdateMainDisplay localDelegateUpdateMainDisplay5 = delegateUpdateMainDisplay;
-                                        Object[] args5 = { "Checking for Updates... Declined", null };
-                                        this.Invoke(localDelegateUpdateMainDisplay5, args5);
+                                        this.Invoke(delegateUpdateMainDisplay, "Checking for Updates... Declined", null);
                                     }
                                 }
                             }
@@ -525,9 +513,7 @@ namespace midaZa
                             {
                                 if (this.IsHandleCreated)
                                 {
-                                    DelegateUpdateMainDisplay localDelegateUpdateMainDisplay6 = delegateUpdateMainDisplay;
-                                    Object[] args6 = { "Failed to Download version (" + latestVersion + "). Error (" + downloadFileStatus + ")", null };
-                                    this.Invoke(localDelegateUpdateMainDisplay6, args6);
+                                    this.Invoke(delegateUpdateMainDisplay, "Failed to Download version (" + latestVersion + "). Error (" + downloadFileStatus + ")", null);
                                 }                               
                             }
                         }
@@ -540,9 +526,7 @@ namespace midaZa
                             if (this.IsHandleCreated)
                             {
                                 //let user know we're up to date
-                                DelegateUpdateMainDisplay localDelegateUpdateMainDisplay7 = delegateUpdateMainDisplay;
-                                Object[] args7 = { "Checking for Updates... OK", null };
-                                this.Invoke(localDelegateUpdateMainDisplay7, args7);
+                                this.Invoke(delegateUpdateMainDisplay, "Checking for Updates... OK", null);
                             }                            
                         }
                     }
@@ -559,9 +543,7 @@ namespace midaZa
                     FileHandling.WriteToLogFile("ERROR: Failed to retrieve version information from server");
                     if (this.IsHandleCreated)
                     {
-                        DelegateUpdateMainDisplay localDelegateUpdateMainDisplay8 = delegateUpdateMainDisplay;
-                        Object[] args8 = { "Checking for Updates...Failed (network connection)", null };
-                        this.Invoke(localDelegateUpdateMainDisplay8, args8);
+                        this.Invoke(delegateUpdateMainDisplay, "Checking for Updates...Failed (network connection)", null);
                     }     
                 }
                 getSetCheckForUpdatesRunning = false;
@@ -578,9 +560,7 @@ namespace midaZa
              
             if (this.IsHandleCreated)
             {
-                DelegateUpdateWebResponse localDelegateUpdateWebResponse = delegateUpdateWebResponse;
-                Object[] args = { returnVal, "UpdateAll" };
-                this.Invoke(localDelegateUpdateWebResponse, args);
+                this.Invoke(delegateUpdateWebResponse, returnVal, "UpdateAll");
             }            
         }
 
@@ -1339,9 +1319,7 @@ namespace midaZa
                     Object saveResult = LoadPage(saveNudgeString);
                     System.Threading.Thread.Sleep(5000);
 
-                    DelegateUpdateWebResponse localDelegateUpdateWebResponse = delegateUpdateWebResponse;
-                    Object[] args = { saveResult, "SaveNudge" };
-                    this.Invoke(localDelegateUpdateWebResponse, args);
+                    this.Invoke(delegateUpdateWebResponse, saveResult, "SaveNudge");
                     messageTextBox.Text = ""; 
                 }
             }
@@ -1432,9 +1410,7 @@ namespace midaZa
 
                 System.Threading.Thread.Sleep(5000);
 
-                DelegateUpdateWebResponse localDelegateUpdateWebResponse = delegateUpdateWebResponse;
-                Object[] smsArgs = { smsSendResult, "SendSMS" };
-                this.Invoke(localDelegateUpdateWebResponse, smsArgs);
+                this.Invoke(delegateUpdateWebResponse, smsSendResult, "SendSMS");
                 sendSMSPanel.Visible = false;
                 introductionPanel.Visible = false;
                 settingsPanel.Visible = false;
