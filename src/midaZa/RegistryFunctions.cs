@@ -56,8 +56,7 @@ namespace midaZa
 
             try
             {
-                RegistryKey bralaRioRegistryKey = Registry.LocalMachine;
-                bralaRioRegistryKey = bralaRioRegistryKey.OpenSubKey("Software\\midaZa");
+                RegistryKey bralaRioRegistryKey = Registry.LocalMachine.OpenSubKey("Software\\midaZa");
 
                 if (bralaRioRegistryKey != null)
                 {

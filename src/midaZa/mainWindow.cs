@@ -478,7 +478,7 @@ namespace midaZa
                                     Process runNewVersion = new Process();
                                     runNewVersion.EnableRaisingEvents = false;
                                     runNewVersion.StartInfo.FileName = getInstallationDirectory + "\\midaZa_Setup_" + latestVersion + ".exe";
-                                    FileInfo setupFileExists = new FileInfo(runNewVersion.StartInfo.FileName.ToString());
+                                    FileInfo setupFileExists = new FileInfo(runNewVersion.StartInfo.FileName);
                                     if (setupFileExists.Exists == true)
                                     {
                                         runNewVersion.Start();
@@ -798,47 +798,46 @@ namespace midaZa
             {                
                 if (url == "http://www.reminders.example/retrieveMidaZaDetails.php")
                 {
-                    myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
+                    myWebRequest = WebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
                     byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
-                    Stream requestStressm = myWebRequest.GetRequestStream();
-                    requestStressm.Write(paramBytes, 0, paramBytes.Length);
-                    requestStressm.Close();
+                    Stream requestStream = myWebRequest.GetRequestStream();
+                    requestStream.Write(paramBytes, 0, paramBytes.Length);
+                    requestStream.Close();
                     myWebResponse = myWebRequest.GetResponse();
                 }
                 else if (url.StartsWith("http://www.reminders.example/midaZaSaveNudge"))
                 {
                     //SAVE NUDGE
-                    myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
+                    myWebRequest = WebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
                     byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
-                    Stream requestStressm = myWebRequest.GetRequestStream();
-                    requestStressm.Write(paramBytes, 0, paramBytes.Length);
-                    requestStressm.Close();
+                    Stream requestStream = myWebRequest.GetRequestStream();
+                    requestStream.Write(paramBytes, 0, paramBytes.Length);
+                    requestStream.Close();
                     myWebResponse = myWebRequest.GetResponse();
                 }
                 else if (url.StartsWith("http://www.reminders.example/midaZaSendSMS"))
                 {
                     //SEND SMS
-                    myWebRequest = (HttpWebRequest)HttpWebRequest.Create(url);
+                    myWebRequest = WebRequest.Create(url);
                     myWebRequest.ContentType = "application/x-www-form-urlencoded";
                     myWebRequest.Method = "POST";
                     byte[] paramBytes = Encoding.ASCII.GetBytes("userID=" + Uri.EscapeDataString(getSetMyEMail) + "&pass=" + Uri.EscapeDataString(getSetMyPassword));
                     myWebRequest.ContentLength = paramBytes.Length;
-                    Stream requestStressm = myWebRequest.GetRequestStream();
-                    requestStressm.Write(paramBytes, 0, paramBytes.Length);
-                    requestStressm.Close();
+                    Stream requestStream = myWebRequest.GetRequestStream();
+                    requestStream.Write(paramBytes, 0, paramBytes.Length);
+                    requestStream.Close();
                     myWebResponse = myWebRequest.GetResponse();
                 }
             }
             catch (Exception ex)
             {
-                string errMsg = ex.Message.ToString();
-                return "Error: " + errMsg;
+                return "Error: " + ex.Message;
             }
             return myWebResponse;
         }
@@ -1118,7 +1117,7 @@ namespace midaZa
 
         private void saveNudgeButton_Click(object sender, EventArgs e)
         {
-            string newNudgeType = null, newDate, newAdvance = null, repeats = "none", numberOfRepeats = null, friends = ""; ;
+            string newNudgeType = null, newDate, newAdvance = null, repeats = "none", numberOfRepeats = null, friends = "";
             DateTime newDateTime;
             TimeSpan advanceTimeSpan = new TimeSpan();
             int additionalNudgesCount = 0;
@@ -1149,8 +1148,7 @@ namespace midaZa
             //combine datetime and picker to store in our own variable
             string newDateTimeString = datePicker.Value.ToShortDateString() + " " + timePicker.Value.ToShortTimeString();
             newDateTime = DateTime.Parse(newDateTimeString);
-            TimeSpan timeRemaining = new TimeSpan();
-            timeRemaining = newDateTime.Subtract(System.DateTime.Now);
+            TimeSpan timeRemaining = newDateTime.Subtract(System.DateTime.Now);
                         
             int testMinsRemaining = timeRemaining.Minutes + (timeRemaining.Hours * 60) + (timeRemaining.Days * 60 * 24);
 
@@ -1273,7 +1271,7 @@ namespace midaZa
                         newNudgeType = "email";
                     }
                     //need to reformat date to dd-mm-yy for backend processing 
-                    newDate = datePicker.Text.ToString().Replace('/', '-');
+                    newDate = datePicker.Text.Replace('/', '-');
 
                     if (repeatListBox.SelectedItems.Count > 0)
                     {
