@@ -37,7 +37,7 @@ namespace midaZa
         public DelegateUpdateWebResponse delegateUpdateWebResponse;
         public DelegateDisplayNotifyIcon delegateDisplayNotifyIcon;
         
-        Thread checkforUpdatesThread;
+        Thread checkForUpdatesThread;
         Thread retrieveDetailsThread; 
 
         public static bool getSetCheckForUpdatesRunning
@@ -1065,8 +1065,8 @@ namespace midaZa
                 this.Top = (Screen.PrimaryScreen.WorkingArea.Bottom - this.Height) / 2;
             }
 
-            checkforUpdatesThread = new Thread(CheckForUpdates);
-            checkforUpdatesThread.Start();
+            checkForUpdatesThread = new Thread(CheckForUpdates);
+            checkForUpdatesThread.Start();
 
             //create our preferences for the Application for user settings etc
             try
@@ -1435,8 +1435,8 @@ namespace midaZa
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            checkforUpdatesThread = new Thread(CheckForUpdates);
-            checkforUpdatesThread.Start();
+            checkForUpdatesThread = new Thread(CheckForUpdates);
+            checkForUpdatesThread.Start();
         }
 
         private void sendSMSMessageTextBox_TextChanged(object sender, EventArgs e)

@@ -161,7 +161,7 @@ namespace midaZa.Tests
         /// </summary>
         void WaitForUpdateCheck(mainWindow window)
         {
-            Thread thread = (Thread)typeof(mainWindow).GetField("checkforUpdatesThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+            Thread thread = (Thread)typeof(mainWindow).GetField("checkForUpdatesThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
             Assert.True(Pump(() => (thread.ThreadState & System.Threading.ThreadState.Stopped) != 0), "the update check did not end");
         }
 
